@@ -17,14 +17,11 @@ namespace AirconMonitor
 
             const int TimeSize = 6;
 
-            byte[] Data;
-            Data = Input;
-
             // Only the first six bytes are read; longer input is ignored past them and shorter
             // input throws IndexOutOfRangeException.
             for (int i = 0; i < TimeSize; ++i)
             {
-                Crc16Result ^= Data[i];
+                Crc16Result ^= Input[i];
                 for (int j = 0; j < 8; ++j)
                 {
                     if ((Crc16Result & 1) != 0)
@@ -47,13 +44,10 @@ namespace AirconMonitor
 
             const int TimeSize = 4;
 
-            byte[] Data;
-            Data = Input;
-
             // Reads exactly four bytes; fewer throw, extras are ignored.
             for (int i = 0; i < TimeSize; ++i)
             {
-                Crc16Result ^= Data[i];
+                Crc16Result ^= Input[i];
                 for (int j = 0; j < 8; ++j)
                 {
                     if ((Crc16Result & 1) != 0)
@@ -74,13 +68,10 @@ namespace AirconMonitor
 
             const int TimeSize = 5;
 
-            byte[] Data;
-            Data = Input;
-
             // Reads exactly five bytes; fewer throw, extras are ignored.
             for (int i = 0; i < TimeSize; ++i)
             {
-                Crc16Result ^= Data[i];
+                Crc16Result ^= Input[i];
                 for (int j = 0; j < 8; ++j)
                 {
                     if ((Crc16Result & 1) != 0)
